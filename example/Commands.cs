@@ -53,8 +53,18 @@ public static class Commands
                 case "stick":
                     CnInputManager.SetAxis(words[1], Number(words[2]));
                     break;
+                case "hit":
+                    int nth = words.Length > 4 ? int.Parse(words[4]) : 1;
+                    foreach (GameObject animal in Scenes.Animals)
+                    {
+                        if (animal.name == words[1] && --nth == 0)
+                        {
+                            animal.GetComponent<AnimalDetectionController>().TakeHit(words[2], Number(words[3]));
+                        }
+                    }
+                    break;
                 default:
-                    Console.WriteLine("commands: click NAME [N], wait SECONDS, stick AXIS VALUE");
+                    Console.WriteLine("commands: click NAME [N], wait SECONDS, stick AXIS VALUE, hit NAME ZONE DAMAGE [N]");
                     break;
             }
         }

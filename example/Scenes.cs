@@ -82,7 +82,7 @@ public static class Scenes
                 for (int i = 0; i < 2; i++)
                 {
                     GameObject body = new GameObject(animal);
-                    body.AddComponent<AnimalDetectionController>();
+                    body.AddComponent<AnimalDetectionController>().gameManager = gameManager;
                     Animals.Add(body);
                 }
             }
