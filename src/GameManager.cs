@@ -629,13 +629,14 @@ public class GameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows the objective again for four seconds. Each press starts another Delay, so an earlier
-    /// timer can hide the panel before four seconds after a later press.
+    /// Shows the objective again for four seconds after the last press. Each press stops the running
+    /// Delay before it starts another.
     /// </summary>
     public void helpBtn()
     {
         Camera.main.GetComponent<AudioSource>().PlayOneShot(clickSound);
         Objectives[PlayerPrefs.GetInt("Level") - 1].SetActive(true);
+        StopCoroutine("Delay");
         StartCoroutine("Delay");
     }
     IEnumerator Delay()

@@ -26,9 +26,8 @@ public class LookAround : MonoBehaviour
     {
         float upDown = CnInputManager.GetAxis("Vertical2");
 
-        // Pitch speed comes from the "Aim" pref. If the pref is unset it reads as 0, so vertical
-        // look does not move.
-        transform.Rotate(-upDown * Time.deltaTime * PlayerPrefs.GetFloat("Aim"), 0, 0);
+        // Pitch speed comes from the "Aim" pref, in degrees a second at full stick; unset, it is 50.
+        transform.Rotate(-upDown * Time.deltaTime * PlayerPrefs.GetFloat("Aim", 50f), 0, 0);
         // Roll is forced to 0 after each rotate so pitch does not slowly add up into tilt.
         transform.localEulerAngles = new Vector3(transform.localEulerAngles.x, transform.localEulerAngles.y, 0);
 

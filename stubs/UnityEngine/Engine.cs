@@ -103,6 +103,8 @@ namespace UnityEngine
 
     public class Coroutine
     {
+        internal MonoBehaviour owner;
+        internal string methodName;
         internal IEnumerator routine;
         internal double resumeAt;
     }

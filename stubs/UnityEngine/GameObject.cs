@@ -100,7 +100,13 @@ namespace UnityEngine
         public void StartCoroutine(string methodName)
         {
             MethodInfo method = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            Engine.Run(new Coroutine { routine = (IEnumerator)method.Invoke(this, null) });
+            Engine.Run(new Coroutine { owner = this, methodName = methodName, routine = (IEnumerator)method.Invoke(this, null) });
+        }
+
+        /// <summary>Stops every coroutine that this behaviour started under that method name.</summary>
+        public void StopCoroutine(string methodName)
+        {
+            Engine.coroutines.RemoveAll(coroutine => coroutine.owner == this && coroutine.methodName == methodName);
         }
     }
 
