@@ -59,7 +59,7 @@ namespace UnityEngine
             time += Time.deltaTime;
             foreach (MonoBehaviour behaviour in behaviours.ToArray())
             {
-                if (behaviour.enabled && behaviour.gameObject.activeInHierarchy && behaviours.Contains(behaviour))
+                if (behaviour.enabled && behaviour.gameObject.activeInHierarchy)
                 {
                     Call(behaviour, "Update");
                 }
