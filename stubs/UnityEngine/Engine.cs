@@ -91,13 +91,11 @@ namespace UnityEngine
             }
         }
 
-        static void Call(MonoBehaviour behaviour, string message)
+        /// <summary>Calls the behaviour's method of that name, private too, if it has one.</summary>
+        internal static object Call(MonoBehaviour behaviour, string methodName)
         {
-            MethodInfo method = behaviour.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            if (method != null)
-            {
-                method.Invoke(behaviour, null);
-            }
+            MethodInfo method = behaviour.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            return method?.Invoke(behaviour, null);
         }
     }
 

@@ -3,7 +3,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -99,8 +98,7 @@ namespace UnityEngine
         /// <summary>Calls the named method, private too, and runs its IEnumerator as a coroutine.</summary>
         public void StartCoroutine(string methodName)
         {
-            MethodInfo method = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            Engine.Run(new Coroutine { owner = this, methodName = methodName, routine = (IEnumerator)method.Invoke(this, null) });
+            Engine.Run(new Coroutine { owner = this, methodName = methodName, routine = (IEnumerator)Engine.Call(this, methodName) });
         }
 
         /// <summary>Stops every coroutine that this behaviour started under that method name.</summary>
