@@ -77,10 +77,15 @@ public class GameManager : MonoBehaviour
     /// Call after each hit with AnimalName, ShotMode and Animal set for that hit. Counters add up
     /// across calls, so a level goal can need several calls. A success pays TotalEarning and, only
     /// when playing the highest unlocked level, raises UnlockedLevel by one. Replaying an earlier
-    /// level pays again but unlocks nothing.
+    /// level pays again but unlocks nothing. Once the level is complete, later hits change nothing.
     /// </summary>
     public void CheckLevels()
     {
+        // levelEarning is set only on success, so a complete level does not pay or end again.
+        if (levelEarning > 0)
+        {
+            return;
+        }
         switch (PlayerPrefs.GetInt("Level"))
         {
             case 1:
@@ -113,8 +118,7 @@ public class GameManager : MonoBehaviour
                 }
                 break;
             case 3:
-                // Needs one FOX and one STAG killed, in either order. Once both counters reach 1,
-                // every later kill that reaches this check pays again.
+                // Needs one FOX and one STAG killed, in either order.
                 if (Animal.GetComponent<AnimalDetectionController>().lifeTime <= 0f)
                 {
                     if (AnimalName == "FOX")

@@ -4,7 +4,7 @@ using Xunit;
 public class HuntTests
 {
     [Fact]
-    public void KillMeetingTheGoalCompletesTheLevelAndReplayPaysWithoutUnlocking()
+    public void KillMeetingTheGoalCompletesTheLevelOnceAndReplayPaysWithoutUnlocking()
     {
         Play.Run("click LoadLevel 1", "click SelectGun 1", "hit ZEBRA BodyShot 40");
         Assert.Equal(0, PlayerPrefs.GetInt("TotalEarning"));
@@ -12,6 +12,8 @@ public class HuntTests
         Play.More("hit ZEBRA HeadShot 60");
         Assert.Equal(50, PlayerPrefs.GetInt("TotalEarning"));
         Assert.Equal(2, PlayerPrefs.GetInt("UnlockedLevel"));
+        Play.More("hit ZEBRA HeadShot 100 2");
+        Assert.Equal(50, PlayerPrefs.GetInt("TotalEarning"));
         Assert.DoesNotContain("Level complete dialog shown", Play.More("wait 4.9"));
         string shown = Play.More("wait 0.2");
         Assert.Contains("Level earning: \"$ 50\"", shown);
