@@ -27,9 +27,10 @@ public class LookAround : MonoBehaviour
         float upDown = CnInputManager.GetAxis("Vertical2");
 
         // Pitch speed comes from the "Aim" pref, in degrees a second at full stick; unset, it is 50.
-        transform.Rotate(-upDown * Time.deltaTime * PlayerPrefs.GetFloat("Aim", 50f), 0, 0);
-        // Roll is forced to 0 after each rotate so pitch does not slowly add up into tilt.
-        transform.localEulerAngles = new Vector3(transform.localEulerAngles.x, transform.localEulerAngles.y, 0);
+        // The pitch is held within 80 degrees of level: past straight up or down, the angles read
+        // back with yaw and roll turned by 180, and forcing roll to 0 would flip the view.
+        rotationX = Mathf.Clamp(rotationX - upDown * Time.deltaTime * PlayerPrefs.GetFloat("Aim", 50f), -80f, 80f);
+        transform.localEulerAngles = new Vector3(rotationX, transform.localEulerAngles.y, 0);
 
         Vector3 direction = new Vector3(CnInputManager.GetAxis("Horizontal"), CnInputManager.GetAxis("Vertical"), 0);
 

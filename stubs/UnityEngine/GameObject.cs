@@ -1,5 +1,5 @@
-// Stand-in for Unity's GameObject, Component, Behaviour, MonoBehaviour and Transform: only the
-// members the scripts call and the few the example needs to build a scene.
+// Stand-in for Unity's GameObject, Component, Behaviour, MonoBehaviour, Transform, Vector3 and
+// Mathf: only the members the scripts call and the few the example needs to build a scene.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -138,11 +138,6 @@ namespace UnityEngine
             set { angles = new Vector3(Wrap(value.x), Wrap(value.y), Wrap(value.z)); }
         }
 
-        public void Rotate(float xAngle, float yAngle, float zAngle)
-        {
-            localEulerAngles = new Vector3(angles.x + xAngle, angles.y + yAngle, angles.z + zAngle);
-        }
-
         static float Wrap(float angle)
         {
             angle %= 360f;
@@ -161,6 +156,14 @@ namespace UnityEngine
             this.x = x;
             this.y = y;
             this.z = z;
+        }
+    }
+
+    public static class Mathf
+    {
+        public static float Clamp(float value, float min, float max)
+        {
+            return value < min ? min : value > max ? max : value;
         }
     }
 }
