@@ -167,9 +167,8 @@ public class GameManager : MonoBehaviour
                 {
                     if (Animal.GetComponent<AnimalDetectionController>().shotMode == "HeadShot")
                     {
-                        // Setting singleShot on both the success and fail paths seems to stop the
-                        // same animal from being hit again. Its effect lives in
-                        // AnimalDetectionController.
+                        // Setting singleShot on both the success and fail paths stops the same
+                        // animal from being hit again (AnimalDetectionController.TakeHit).
                         Animal.GetComponent<AnimalDetectionController>().singleShot = true;
                         ZEBRA++;
                         // ZEBRA was just incremented, so this is always true here. Level 5
